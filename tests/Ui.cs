@@ -20,17 +20,23 @@ namespace Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>Presses Enter in the text box inside the control.</summary>
-        public static void Enter(Control control)
+        public static void Click(object owner, string item)
+        {
+            Field<ToolStripItem>(owner, item).PerformClick();
+        }
+
+        /// <summary>Types the text into the box inside the control and presses Enter.</summary>
+        public static void Enter(Control control, string text)
         {
             Control box = control.Controls.OfType<TextBoxBase>().Single();
+            box.Text = text;
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
         /// <summary>
-        /// Runs answer on the next form named formType once it is open, and returns a check that it
-        /// was shown. Any message box it leaves open is closed and its text kept in Shown.
+        /// Runs answer on the next form of the type named formType once it is open, and returns a
+        /// check that it was shown.
         /// </summary>
         public static Func<bool> WhenShown(string formType, Action<Form> answer)
         {
@@ -49,6 +55,18 @@ namespace Tests
             };
             timer.Start();
             return () => { timer.Stop(); return shown; };
+        }
+
+        /// <summary>Closes the next message box; the check returns its text, or null where none was shown.</summary>
+        public static Func<string> WhenMessage()
+        {
+            string text = null;
+            Func<bool> shown = WhenShown("MessageBoxForm", form =>
+            {
+                text = Field<string>(form, "msgbox_text");
+                form.Close();
+            });
+            return () => shown() ? text : null;
         }
 
         public static void Sql(string sql)

@@ -8,7 +8,7 @@ namespace SelectForms
     /// </summary>
     public abstract class UcTitleControl : UserControl
     {
-        readonly Label lblTitle = new Label { Dock = DockStyle.Left, Width = 70, TextAlign = ContentAlignment.MiddleRight };
+        readonly Label lblTitle = new Label { Dock = DockStyle.Left, Width = 70, TextAlign = ContentAlignment.TopRight, Padding = new Padding(0, 4, 0, 0) };
 
         protected UcTitleControl(Control box)
         {

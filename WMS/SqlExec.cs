@@ -19,7 +19,8 @@ namespace SqlRun
 
         /// <summary>
         /// Runs the procedure with the given parameters and returns its result set. MariaDB
-        /// procedures have no parameter defaults, so every parameter left out is passed as NULL.
+        /// procedures have no parameter defaults: the procedure's parameters are derived, and
+        /// those left out keep no value, which reaches the procedure as NULL.
         /// </summary>
         public DataTable RunProcedureDR(string proc, params SqlParameter[] parameters)
         {
@@ -29,10 +30,6 @@ namespace SqlRun
                 cmd.CommandType = CommandType.StoredProcedure;
                 conn.Open();
                 MySqlCommandBuilder.DeriveParameters(cmd);
-                foreach (MySqlParameter item in cmd.Parameters)
-                {
-                    item.Value = DBNull.Value;
-                }
                 foreach (SqlParameter item in parameters)
                 {
                     cmd.Parameters[item.ParameterName].Value = item.Value ?? DBNull.Value;

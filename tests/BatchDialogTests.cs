@@ -79,17 +79,11 @@ namespace Tests
             using (FrmAddBatch frm = new FrmAddBatch { ckid = "CK1" })
             {
                 frm.Show();
-                Func<string> warning = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSure");
-                Assert.Equal("商品不能为空", warning());
+                Assert.Equal("商品不能为空", Ui.ClickForMessage(frm, "tsbSure"));
                 Ui.Field<UcSelectTextBox>(frm, "utxtSp").Text = "P001";
-                warning = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSure");
-                Assert.Equal("架位号不能为空", warning());
+                Assert.Equal("架位号不能为空", Ui.ClickForMessage(frm, "tsbSure"));
                 Ui.Field<UcSelectTextBox>(frm, "utxtJwh").Text = "A-01";
-                warning = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSure");
-                Assert.Equal("批号不能为空", warning());
+                Assert.Equal("批号不能为空", Ui.ClickForMessage(frm, "tsbSure"));
                 Assert.True(frm.Visible);
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
@@ -117,13 +111,9 @@ namespace Tests
             using (FrmAdjustBatch frm = new FrmAdjustBatch { ckid = "CK1" })
             {
                 frm.Show();
-                Func<string> warning = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSave");
-                Assert.Equal("商品不能为空", warning());
+                Assert.Equal("商品不能为空", Ui.ClickForMessage(frm, "tsbSave"));
                 Ui.Field<UcSelectTextBox>(frm, "utxtSp").Text = "P001";
-                warning = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSave");
-                Assert.Equal("批号不能为空", warning());
+                Assert.Equal("批号不能为空", Ui.ClickForMessage(frm, "tsbSave"));
                 Assert.True(frm.Visible);
             }
         }

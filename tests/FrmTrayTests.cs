@@ -43,10 +43,19 @@ namespace Tests
             return printed.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        static void AnswerScheme(Form dialog, string schemeId)
+        /// <summary>Answers the scheme dialog that the menu item opens with schemeId, then queries the first pallet and prints.</summary>
+        string[] PrintAfterScheme(string menuItem, string dialogType, string schemeId)
         {
-            dialog.Controls.OfType<TextBox>().Single().Text = schemeId;
-            ((Button)dialog.AcceptButton).PerformClick();
+            Func<bool> shown = Ui.WhenShown(dialogType, dialog =>
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = schemeId;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+            Ui.Click(frm, menuItem);
+            Assert.True(shown());
+            Ui.Field<UcTextBox>(frm, "utxtEnd").Text = "00000001";
+            Ui.Click(frm, "tsbSelect");
+            return Print();
         }
 
         [Fact]
@@ -80,23 +89,13 @@ namespace Tests
         [Fact]
         public void PrintUsesTheSchemeOfTheDesigner()
         {
-            Func<bool> shown = Ui.WhenShown("EditorForm", dialog => AnswerScheme(dialog, "TuoPan2"));
-            Ui.Click(frm, "tsmPrintDesgin");
-            Assert.True(shown());
-            Ui.Field<UcTextBox>(frm, "utxtEnd").Text = "00000001";
-            Ui.Click(frm, "tsbSelect");
-            Assert.Equal(new[] { "TuoPan2\t00000001" }, Print());
+            Assert.Equal(new[] { "TuoPan2\t00000001" }, PrintAfterScheme("tsmPrintDesgin", "EditorForm", "TuoPan2"));
         }
 
         [Fact]
         public void PrintUsesTheChosenScheme()
         {
-            Func<bool> shown = Ui.WhenShown("XZFangAn", dialog => AnswerScheme(dialog, "TP9"));
-            Ui.Click(frm, "tsbChangePrintMethod");
-            Assert.True(shown());
-            Ui.Field<UcTextBox>(frm, "utxtEnd").Text = "00000001";
-            Ui.Click(frm, "tsbSelect");
-            Assert.Equal(new[] { "TP9\t00000001" }, Print());
+            Assert.Equal(new[] { "TP9\t00000001" }, PrintAfterScheme("tsbChangePrintMethod", "XZFangAn", "TP9"));
         }
 
         [Fact]
@@ -121,9 +120,7 @@ namespace Tests
                 foreach (string count in new[] { "", "abc", "0", "-1" })
                 {
                     Ui.Field<UcTextBox>(dialog, "utxtCount").Text = count;
-                    Func<string> warning = Ui.WhenMessage();
-                    Ui.Click(dialog, "tsbSure");
-                    Assert.Equal("数量必须是大于0的整数", warning());
+                    Assert.Equal("数量必须是大于0的整数", Ui.ClickForMessage(dialog, "tsbSure"));
                     Assert.True(dialog.Visible);
                 }
             }
@@ -137,9 +134,7 @@ namespace Tests
             Ui.Click(frm, "tsbSelect");
             DataGridView dgv = Ui.Field<DataGridView>(frm, "dgvMain");
             dgv.CurrentCell = dgv.Rows[1].Cells[0];
-            Func<string> message = Ui.WhenMessage();
-            Ui.Click(frm, "tsmDelete");
-            Assert.Equal("执行成功！", message());
+            Assert.Equal("执行成功！", Ui.ClickForMessage(frm, "tsmDelete"));
             Assert.Equal(new[] { "00000001", "00000003", "00000004" }, Listed());
         }
 
@@ -150,9 +145,7 @@ namespace Tests
             WMS.PubVar.sqlstr = sqlstr.Replace("Database=wms", "Database=nowhere");
             try
             {
-                Func<string> message = Ui.WhenMessage();
-                Ui.Click(frm, "tsbSelect");
-                Assert.StartsWith("查询托盘号: ", message());
+                Assert.StartsWith("查询托盘号: ", Ui.ClickForMessage(frm, "tsbSelect"));
             }
             finally
             {

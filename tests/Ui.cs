@@ -57,8 +57,8 @@ namespace Tests
             return () => { timer.Stop(); return shown; };
         }
 
-        /// <summary>Closes the next message box; the check returns its text, or null where none was shown.</summary>
-        public static Func<string> WhenMessage()
+        /// <summary>Clicks the item and returns the text of the message box it shows, closing it; null where none was shown.</summary>
+        public static string ClickForMessage(object owner, string item)
         {
             string text = null;
             Func<bool> shown = WhenShown("MessageBoxForm", form =>
@@ -66,7 +66,8 @@ namespace Tests
                 text = Field<string>(form, "msgbox_text");
                 form.Close();
             });
-            return () => shown() ? text : null;
+            Click(owner, item);
+            return shown() ? text : null;
         }
 
         public static void Sql(string sql)

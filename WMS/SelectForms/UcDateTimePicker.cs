@@ -6,35 +6,29 @@ namespace SelectForms
     /// <summary>
     /// A titled date picker; Text is the value in CustomFormat.
     /// </summary>
-    public class UcDateTimePicker : UcTitleControl
+    public class UcDateTimePicker : UcTitleControl<DateTimePicker>
     {
-        readonly DateTimePicker dtpValue;
-
-        public UcDateTimePicker() : this(new DateTimePicker { Format = DateTimePickerFormat.Custom })
+        public UcDateTimePicker()
         {
-        }
-
-        UcDateTimePicker(DateTimePicker dtpValue) : base(dtpValue)
-        {
-            this.dtpValue = dtpValue;
+            box.Format = DateTimePickerFormat.Custom;
         }
 
         public DateTime Value
         {
-            get { return dtpValue.Value; }
-            set { dtpValue.Value = value; }
+            get { return box.Value; }
+            set { box.Value = value; }
         }
 
         public string CustomFormat
         {
-            get { return dtpValue.CustomFormat; }
-            set { dtpValue.CustomFormat = value; }
+            get { return box.CustomFormat; }
+            set { box.CustomFormat = value; }
         }
 
         public bool ShowUpDown
         {
-            get { return dtpValue.ShowUpDown; }
-            set { dtpValue.ShowUpDown = value; }
+            get { return box.ShowUpDown; }
+            set { box.ShowUpDown = value; }
         }
 
         public new string Text

@@ -13,9 +13,8 @@ namespace SelectForms
     /// (and RelationKey = the relation value where set); one row is taken at once, several are
     /// listed to pick one. The box then shows the row's ProcText and Text returns its ProcKey.
     /// </summary>
-    public class UcSelectTextBox : UcTitleControl
+    public class UcSelectTextBox : UcTitleControl<TextBox>
     {
-        readonly TextBox txtValue;
         string key = "";
         string relationValue;
 
@@ -28,16 +27,11 @@ namespace SelectForms
         public string ProcText { get; set; }
         public string RelationKey { get; set; }
 
-        public UcSelectTextBox() : this(new TextBox())
+        public UcSelectTextBox()
         {
-        }
-
-        UcSelectTextBox(TextBox txtValue) : base(txtValue)
-        {
-            this.txtValue = txtValue;
             // Typed text is no picked value until Enter takes a row.
-            txtValue.TextChanged += (sender, e) => key = "";
-            txtValue.KeyDown += TxtValue_KeyDown;
+            box.TextChanged += (sender, e) => key = "";
+            box.KeyDown += Box_KeyDown;
         }
 
         public void SetRelationValue(string value)
@@ -50,12 +44,12 @@ namespace SelectForms
             get { return key; }
             set
             {
-                txtValue.Text = value;
+                box.Text = value;
                 key = value;
             }
         }
 
-        private void TxtValue_KeyDown(object sender, KeyEventArgs e)
+        private void Box_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter)
             {
@@ -66,7 +60,7 @@ namespace SelectForms
                 List<SqlParameter> parameters = new List<SqlParameter>
                 {
                     new SqlParameter("@type", ProcType),
-                    new SqlParameter(ProcParam, txtValue.Text)
+                    new SqlParameter(ProcParam, box.Text)
                 };
                 if (!string.IsNullOrEmpty(RelationKey))
                 {
@@ -78,7 +72,7 @@ namespace SelectForms
                 {
                     return;
                 }
-                txtValue.Text = row[ProcText].ToString();
+                box.Text = row[ProcText].ToString();
                 key = row[ProcKey].ToString();
                 SetValueOver?.Invoke(this, new UtxtEventArg { DataRow = row });
             }

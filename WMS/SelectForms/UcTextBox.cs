@@ -6,38 +6,31 @@ namespace SelectForms
     /// <summary>
     /// A titled text box; Enter in the box raises KeyDownClick with the inner TextBox as sender.
     /// </summary>
-    public class UcTextBox : UcTitleControl
+    public class UcTextBox : UcTitleControl<TextBox>
     {
-        readonly TextBox txtValue;
-
         public event EventHandler KeyDownClick;
 
-        public UcTextBox() : this(new TextBox())
+        public UcTextBox()
         {
-        }
-
-        UcTextBox(TextBox txtValue) : base(txtValue)
-        {
-            this.txtValue = txtValue;
-            txtValue.KeyDown += (sender, e) =>
+            box.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    KeyDownClick?.Invoke(txtValue, EventArgs.Empty);
+                    KeyDownClick?.Invoke(box, EventArgs.Empty);
                 }
             };
         }
 
         public override string Text
         {
-            get { return txtValue.Text; }
-            set { txtValue.Text = value; }
+            get { return box.Text; }
+            set { box.Text = value; }
         }
 
         public bool ReadOnly
         {
-            get { return txtValue.ReadOnly; }
-            set { txtValue.ReadOnly = value; }
+            get { return box.ReadOnly; }
+            set { box.ReadOnly = value; }
         }
     }
 }

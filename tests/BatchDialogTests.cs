@@ -106,6 +106,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AdjustBatchProductPickOfARowWithoutDatesLeavesTheDatesAndFillsTheRest()
+        {
+            Ui.Sql("INSERT INTO batch_ledger VALUES ('CK1','P002','A-01','PH4','PC4',NULL,NULL)");
+            using (FrmAdjustBatch frm = new FrmAdjustBatch { ckid = "CK1" })
+            {
+                frm.Show();
+                string before = Ui.Field<UcDateTimePicker>(frm, "udtpBaoZhiQi").Text;
+                Func<bool> warned = Ui.WhenShown("MessageBoxForm", form => form.Close());
+                Pick(Ui.Field<UcSelectTextBox>(frm, "utxtSp"), "P002", 0, "pihao");
+
+                Assert.False(warned());
+                Assert.Equal(new[] { "PH4", "A-01", before }, new[] { Ui.Field<UcTextBox>(frm, "utxtOldPiHao").Text,
+                    Ui.Field<UcSelectTextBox>(frm, "utxtJwh").Text, Ui.Field<UcDateTimePicker>(frm, "udtpBaoZhiQi").Text });
+            }
+        }
+
+        [Fact]
         public void AdjustBatchWarnsOfEmptyProductOrBatchNumberAndStaysOpen()
         {
             using (FrmAdjustBatch frm = new FrmAdjustBatch { ckid = "CK1" })

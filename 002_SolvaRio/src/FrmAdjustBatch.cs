@@ -103,9 +103,16 @@ namespace SolvaRio
             // fills the shelf from the same row.
             utxtOldPiHao.Text = dr.TryGet("pihao")?.ToString();
             utxtJwh.Text = dr.TryGet("jwh")?.ToString();
-            // DateTime.Parse throws if the row lacks a parseable production or expiry date.
-            udtpBaoZhiQi.Value =  DateTime.Parse(dr.TryGet("baozhiqi")?.ToString());
-            udtpYxqz.Value = DateTime.Parse(dr.TryGet("sxrq")?.ToString());
+            // A row without a production or expiry date leaves that date as it is.
+            DateTime dateTime;
+            if (DateTime.TryParse(dr.TryGet("baozhiqi")?.ToString(), out dateTime))
+            {
+                udtpBaoZhiQi.Value = dateTime;
+            }
+            if (DateTime.TryParse(dr.TryGet("sxrq")?.ToString(), out dateTime))
+            {
+                udtpYxqz.Value = dateTime;
+            }
         }
     }
 }
